@@ -1,0 +1,10 @@
+using UnityEngine;
+using LormeVel.FLE;
+
+namespace LormeVel.FLE {
+	public delegate void EventHandlerFunction();
+	/// <summary>
+	/// Used where an event carries data in a CEvent; parameterless events use EventHandlerFunction.
+	/// </summary>
+	public delegate void DataEventHandlerFunction(CEvent e);
+}
