@@ -1,0 +1,6 @@
+namespace LormeVel.FLE {
+	public class CEvent {
+		public string name;
+		public object data;
+	}
+}
