@@ -68,8 +68,7 @@ public class playerController : MonoBehaviour {
 	void OnCollisionEnter2D(Collision2D coll){
 		if (coll.gameObject.tag == "Enemy") {
 			currentState = playerStates.dead;
-			Vector3 zero = Vector3.zero;
-			rigidbody2D.velocity = zero;
+			rigidbody2D.velocity = Vector3.zero;
 			iTween.PunchPosition(gameObject,iTween.Hash("amount",new Vector3(0.4f,0,0),"time",0.6f,"easetype",iTween.EaseType.easeInOutBounce));
 			//send dead part
 			if (PlayerDead != null){
