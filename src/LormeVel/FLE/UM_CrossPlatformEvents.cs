@@ -1,5 +1,4 @@
 using UnityEngine;
-using LormeVel.FLE;
 
 namespace LormeVel.FLE {
 	public delegate void EventHandlerFunction();
